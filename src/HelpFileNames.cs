@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using AlraLio.UI;
 
 namespace AlraLio.Help
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using AlraLio.Utility;
 using AlraLio.Utility.Diagnostics;
-using AlraLio.UI;
 
 namespace AlraLio.Help
 {

@@ -197,7 +197,7 @@ namespace AlraLio.Help
             Expect.Call(processFactoryMock.Create()).Return(processMockLaser);
             // The expected path is the fixed fallback. These tests therefore assume there is no
             // "VideoTutorials" folder beside the test runner's startup path.
-            Expect.Call(processFactoryMock.CreateStartInfo(@"C:\ST\IntelliTrax\CTX_VideoTutorials\Laser_Align.exe")).Return(startInfoStub);
+            Expect.Call(processFactoryMock.CreateStartInfo(System.IO.Path.Combine(@"C:\ST\IntelliTrax\CTX_VideoTutorials", "Laser_Align.exe"))).Return(startInfoStub);
             processMockLaser.StartInfo = startInfoStub;
             processMockLaser.Start();
             processMockLaser.EnableRaisingEvents = true;
@@ -211,7 +211,7 @@ namespace AlraLio.Help
         private IEventRaiser ExpectDisplayTutorialSpot()
         {
             Expect.Call(processFactoryMock.Create()).Return(processMockSpot);
-            Expect.Call(processFactoryMock.CreateStartInfo(@"C:\ST\IntelliTrax\CTX_VideoTutorials\Spot_Measure.exe")).Return(startInfoStub);
+            Expect.Call(processFactoryMock.CreateStartInfo(System.IO.Path.Combine(@"C:\ST\IntelliTrax\CTX_VideoTutorials", "Spot_Measure.exe"))).Return(startInfoStub);
             processMockSpot.StartInfo = startInfoStub;
             processMockSpot.Start();
             processMockSpot.EnableRaisingEvents = true;
@@ -225,7 +225,7 @@ namespace AlraLio.Help
         private IEventRaiser ExpectDisplayTutorialSkew()
         {
             Expect.Call(processFactoryMock.Create()).Return(processMockSkew);
-            Expect.Call(processFactoryMock.CreateStartInfo(@"C:\ST\IntelliTrax\CTX_VideoTutorials\Skew_Adjust.exe")).Return(startInfoStub);
+            Expect.Call(processFactoryMock.CreateStartInfo(System.IO.Path.Combine(@"C:\ST\IntelliTrax\CTX_VideoTutorials", "Skew_Adjust.exe"))).Return(startInfoStub);
             processMockSkew.StartInfo = startInfoStub;
             processMockSkew.Start();
             processMockSkew.EnableRaisingEvents = true;
