@@ -51,7 +51,7 @@ namespace AlraLio.Help.Example
                         {
                             pdfShower.PopupHelpDialog(path);
                         }
-                        catch (PDFReaderException e)
+                        catch (Exception e)
                         {
                             Console.WriteLine(e.Message);
                         }

@@ -35,9 +35,9 @@ namespace AlraLio.Help
                 }
                 catch (Win32Exception e)
                 {
-                    // This specific error code from starting the file is reported as a missing
-                    // reader.
-                    if (unchecked((int)0x80004005)== e.ErrorCode)
+                    // Windows' ERROR_NO_ASSOCIATION (1155) from starting the file is reported as a
+                    // missing reader.
+                    if (1155 == e.NativeErrorCode)
                     {
                         throw new PDFReaderException(HelpStrings.NoPDFReaderInstalled);
                     }

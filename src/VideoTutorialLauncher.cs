@@ -45,11 +45,11 @@ namespace AlraLio.Help
 
             // If Start throws, nothing has been recorded yet, so the next call tries again.
             process.Start();
-            // Exited is wired before the entry is added. The tests expect exactly this sequence of
-            // calls.
-            process.EnableRaisingEvents = true;
-            process.Exited += () => OnExited(helpType);
+            // The entry is added and Exited wired before events are enabled, so a tutorial that has
+            // already exited is still removed.
             _helpTypeToHandle.Add(helpType, process);
+            process.Exited += () => OnExited(helpType);
+            process.EnableRaisingEvents = true;
         }
 
         private void OnExited(EVideoHelp helpType)
